@@ -77,7 +77,7 @@ public class TimeManager : MonoBehaviour {
 
     public static string getGameTime(float timeSeconds) {
 
-        // Rounds to the nearest second, so 59.6 shows as 01:00.
+        // Rounds to the nearest second, so 59.6 shows as 00:01:00.
         mySeconds = Convert.ToInt32(timeSeconds);
 
         // Example: 3725 s gives 1 hour, 2 minutes and 5 seconds.
@@ -102,8 +102,8 @@ public class TimeManager : MonoBehaviour {
             mySec = mySec.Insert(0, "0");
         }
 
-        // Hours are dropped from the result, so 3725 s displays as 02:05.
-        return myMin + ":" + mySec;
+        // Shown as hh:mm:ss, so 3725 s displays as 01:02:05.
+        return myHou + ":" + myMin + ":" + mySec;
            
     }
 
