@@ -45,9 +45,7 @@ public class GameEndManager : MonoBehaviour {
     }
 
     public void gameOver() {
-        gameEndedByUser();
-        GameStateManager.Instance.setGameState(GameStateManager.GameStates.HOME);
-        UIManager.Instance.setUI(UIManager.UIType.MAIN_MENU_GAME_OVER, true);
+        endGame(UIManager.UIType.MAIN_MENU_GAME_OVER);
     }
 
     public void gameWin() {
@@ -55,8 +53,12 @@ public class GameEndManager : MonoBehaviour {
         int nextLevel = Mathf.Clamp(Managers.Instance.levelManager.currentLevel + 1, 1, Managers.Instance.levelManager.levels.Length);
         gameData.playerLastAcheivedLevel = Mathf.Max(gameData.playerLastAcheivedLevel, nextLevel);
 
+        endGame(UIManager.UIType.MAIN_MENU_GAME_WIN);
+    }
+
+    private void endGame(UIManager.UIType menu) {
         gameEndedByUser();
         GameStateManager.Instance.setGameState(GameStateManager.GameStates.HOME);
-        UIManager.Instance.setUI(UIManager.UIType.MAIN_MENU_GAME_WIN, true);
+        UIManager.Instance.setUI(menu, true);
     }
 }
