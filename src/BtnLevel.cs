@@ -3,7 +3,7 @@ using UnityEngine;
 public class BtnLevel : MonoBehaviour {
 
     public int levelNumber = 1;
-    private bool isLevelUncloked;
+    private bool isLevelUnlocked;
 
     private UIButton uiButton;
     private UISprite uiSprite;
@@ -20,11 +20,11 @@ public class BtnLevel : MonoBehaviour {
         // Levels up to and including the last achieved level are playable; locked ones are drawn
         // at half alpha.
         if (GameDataManager.Instance.gameData.playerLastAcheivedLevel >= levelNumber) {
-            isLevelUncloked = true;
+            isLevelUnlocked = true;
             uiSprite.alpha = 1.0f;
         }
         else {
-            isLevelUncloked = false;
+            isLevelUnlocked = false;
             uiSprite.alpha = 0.5f;
         }
 
@@ -33,7 +33,7 @@ public class BtnLevel : MonoBehaviour {
     private void OnClick() {
 
         // Clicks on locked levels do nothing.
-        if (isLevelUncloked) {
+        if (isLevelUnlocked) {
             // The level is chosen before restartGame runs.
             Managers.Instance.levelManager.startLevel(levelNumber);
             Managers.Instance.gameStartManager.restartGame();
