@@ -37,7 +37,7 @@ public class UI_GamePlay : MonoBehaviour {
             NGUITools.SetActiveSelf(boxLevelMode, true);
 
             // Level mode shows the remaining countdown; free mode shows elapsed time.
-            lblTime.text = TimeManager.getGameTime(Managers.Instance.timeManager.countDown).ToString();
+            lblTime.text = TimeManager.getGameTime(Managers.Instance.timeManager.countDown);
 
             // Collected items shown against the level's object total, e.g. "3/10".
             lblCollectedItems.text = Managers.Instance.collisionDetector.collisonCounter + "/" + Managers.Instance.levelManager.currentLevelObjects;
@@ -46,7 +46,7 @@ public class UI_GamePlay : MonoBehaviour {
         else {
 
             NGUITools.SetActiveSelf(boxLevelMode, false);
-            lblTime.text = TimeManager.getGameTime(Managers.Instance.timeManager.timer).ToString();
+            lblTime.text = TimeManager.getGameTime(Managers.Instance.timeManager.timer);
 
         }
        
