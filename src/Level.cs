@@ -28,8 +28,8 @@ public class Level : MonoBehaviour {
             LevelObject lo = new LevelObject();
             lo.gameObject = child.gameObject;
             // Position and rotation are stored in world space, and the rotation as Euler angles.
-            lo.orgPosition = new Vector3(child.transform.position.x, child.transform.position.y, child.transform.position.z);
-            lo.orgRotation = new Vector3(child.transform.rotation.eulerAngles.x, child.transform.rotation.eulerAngles.y, child.transform.rotation.eulerAngles.z);
+            lo.orgPosition = child.position;
+            lo.orgRotation = child.rotation.eulerAngles;
             addLevelObject(lo);
             
         }
@@ -59,7 +59,7 @@ public class Level : MonoBehaviour {
                 lo.gameObject.rigidbody.angularVelocity = Vector3.zero;
             }
 
-            lo.gameObject.transform.position = new Vector3(lo.orgPosition.x, lo.orgPosition.y, lo.orgPosition.z);
+            lo.gameObject.transform.position = lo.orgPosition;
             lo.gameObject.transform.rotation = Quaternion.Euler(lo.orgRotation.x, lo.orgRotation.y, lo.orgRotation.z);
 
         }
